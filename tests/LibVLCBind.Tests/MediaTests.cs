@@ -51,7 +51,6 @@ namespace com.prilaria.LibVLCBind.Tests
                 else
                     NativeMethods.libvlc_media_add_option (vlc.Media, ":start-time=2");
                 vlc.Play ();
-                Assert.True (MediaFixture.WaitFor (() => NativeMethods.libvlc_media_player_get_time (vlc.Player) > 0));
                 Assert.InRange (NativeMethods.libvlc_media_player_get_time (vlc.Player), 1900, 4100);
             }
         }

@@ -34,9 +34,8 @@ namespace com.prilaria.LibVLCBind.Tests
             Assert.Equal (0, NativeMethods.libvlc_media_player_is_playing (vlc.Player));
             vlc.Play ();
             Assert.Equal (1, NativeMethods.libvlc_media_player_is_playing (vlc.Player));
-            Assert.Equal (1, NativeMethods.libvlc_media_player_will_play (vlc.Player));
-            Assert.Equal (1, NativeMethods.libvlc_media_player_can_pause (vlc.Player));
-            Assert.Equal (1, NativeMethods.libvlc_media_player_is_seekable (vlc.Player));
+            Assert.True (MediaFixture.WaitFor (() => NativeMethods.libvlc_media_player_will_play (vlc.Player) == 1
+                && NativeMethods.libvlc_media_player_can_pause (vlc.Player) == 1 && NativeMethods.libvlc_media_player_is_seekable (vlc.Player) == 1));
             Assert.Equal (1u, NativeMethods.libvlc_media_player_has_vout (vlc.Player));
             NativeMethods.libvlc_media_player_pause (vlc.Player);
             Assert.True (MediaFixture.WaitFor (() => vlc.State == Vlc.Paused));

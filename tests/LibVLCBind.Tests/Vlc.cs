@@ -27,12 +27,14 @@ namespace com.prilaria.LibVLCBind.Tests
         public Int32 State => NativeMethods.libvlc_media_player_get_state (Player);
 
         /// <summary>
-        /// Starts playback and waits until the player plays with a video output.
+        /// Starts playback and waits until the player plays with a video output and its clock runs:
+        /// the first video output can be replaced before that.
         /// </summary>
         public void Play ()
         {
             Assert.Equal (0, NativeMethods.libvlc_media_player_play (Player));
-            Assert.True (MediaFixture.WaitFor (() => State == Playing && NativeMethods.libvlc_media_player_has_vout (Player) > 0), "not playing");
+            Assert.True (MediaFixture.WaitFor (() => State == Playing && NativeMethods.libvlc_media_player_has_vout (Player) > 0
+                && NativeMethods.libvlc_media_player_get_time (Player) > 0), "not playing");
         }
 
         /// <summary>
