@@ -463,7 +463,7 @@ namespace com.prilaria.LibVLCBind.Hooks
         [DllImport("libvlc", EntryPoint = "libvlc_vlm_add_broadcast", CallingConvention = CallingConvention.Cdecl)]
         public static extern Int32 libvlc_vlm_add_broadcast (IntPtr p_instance, [MarshalAs (UnmanagedType.LPStr)] String psz_name, [MarshalAs (UnmanagedType.LPStr)] String psz_input, [MarshalAs (UnmanagedType.LPStr)] String psz_output, Int32 i_options, [MarshalAs (UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] String[] ppsz_options, Int32 b_enabled, Int32 b_loop);
         [DllImport("libvlc", EntryPoint = "libvlc_vlm_add_vod", CallingConvention = CallingConvention.Cdecl)]
-        public static extern Int32 libvlc_vlm_add_vod (IntPtr p_instance, [MarshalAs (UnmanagedType.LPStr)] String psz_name, [MarshalAs (UnmanagedType.LPStr)] String psz_input, [MarshalAs (UnmanagedType.LPStr)] String psz_output, Int32 i_options, [MarshalAs (UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] String[] ppsz_options, Int32 b_enabled, [MarshalAs (UnmanagedType.LPStr)] String psz_mux);
+        public static extern Int32 libvlc_vlm_add_vod (IntPtr p_instance, [MarshalAs (UnmanagedType.LPStr)] String psz_name, [MarshalAs (UnmanagedType.LPStr)] String psz_input, Int32 i_options, [MarshalAs (UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] String[] ppsz_options, Int32 b_enabled, [MarshalAs (UnmanagedType.LPStr)] String psz_mux);
         [DllImport("libvlc", EntryPoint = "libvlc_vlm_del_media", CallingConvention = CallingConvention.Cdecl)]
         public static extern Int32 libvlc_vlm_del_media (IntPtr p_instance, [MarshalAs (UnmanagedType.LPStr)] String psz_name);
         [DllImport("libvlc", EntryPoint = "libvlc_vlm_set_enabled", CallingConvention = CallingConvention.Cdecl)]
