@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using com.prilaria.LibVLCBind.Hooks;
 using Xunit;
@@ -95,6 +96,21 @@ namespace com.prilaria.LibVLCBind.Tests
             NativeMethods.libvlc_media_release (md);
             NativeMethods.libvlc_release (instance);
             GC.KeepAlive (callback);
+        }
+
+        [Fact]
+        public void ExamplePrintsWhatItReadsAndWritesASnapshot ()
+        {
+            String png = Path.Combine (media.Dir, "example.png");
+            var output = new StringWriter ();
+            TextWriter console = Console.Out;
+            Console.SetOut (output);
+            Object result = Assembly.Load ("LibVLCBind.Example").EntryPoint.Invoke (null, new Object[] { new[] { media.Clip, png }.Concat (MediaFixture.Options).ToArray () });
+            Console.SetOut (console);
+            Assert.Equal (0, result);
+            foreach (String fact in new[] { "libVLC 3.", "duration: 40", "tracks: 3", "state: 3", "time: ", "snapshot: " + png })
+                Assert.Contains (fact, output.ToString ());
+            Assert.True (new FileInfo (png).Length > 0);
         }
     }
 }
