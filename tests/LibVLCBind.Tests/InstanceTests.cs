@@ -66,35 +66,30 @@ namespace com.prilaria.LibVLCBind.Tests
         [Fact]
         public void EventsReachTheCallbackUntilDetached ()
         {
-            IntPtr instance = NativeMethods.libvlc_new (MediaFixture.Options.Length, MediaFixture.Options);
-            IntPtr md = NativeMethods.libvlc_media_new_path (instance, media.Clip);
-            IntPtr player = NativeMethods.libvlc_media_player_new_from_media (md);
-            IntPtr events = NativeMethods.libvlc_media_player_event_manager (player);
+            using var vlc = new Vlc (media.Clip);
+            IntPtr events = NativeMethods.libvlc_media_player_event_manager (vlc.Player);
             var seen = new ConcurrentQueue<LIBVLC_EVENT> ();
             libvlc_callback_t callback = (p_event, p_data) => seen.Enqueue ((LIBVLC_EVENT) Marshal.ReadInt32 (p_event));
             Assert.Equal (0, NativeMethods.libvlc_event_attach (events, LIBVLC_EVENT.MediaPlayerPlaying, callback, IntPtr.Zero));
             Assert.Equal (0, NativeMethods.libvlc_event_attach (events, LIBVLC_EVENT.MediaPlayerEndReached, callback, IntPtr.Zero));
-            IntPtr mediaEvents = NativeMethods.libvlc_media_event_manager (md);
+            IntPtr mediaEvents = NativeMethods.libvlc_media_event_manager (vlc.Media);
             Assert.Equal (0, NativeMethods.libvlc_event_attach (mediaEvents, LIBVLC_EVENT.MediaStateChanged, callback, IntPtr.Zero));
 
-            NativeMethods.libvlc_media_player_set_rate (player, 4);
-            NativeMethods.libvlc_media_player_play (player);
+            NativeMethods.libvlc_media_player_set_rate (vlc.Player, 4);
+            NativeMethods.libvlc_media_player_play (vlc.Player);
             Assert.True (MediaFixture.WaitFor (() => seen.Contains (LIBVLC_EVENT.MediaPlayerEndReached)));
             Assert.Contains (LIBVLC_EVENT.MediaPlayerPlaying, seen);
             Assert.Contains (LIBVLC_EVENT.MediaStateChanged, seen);
             Assert.Equal ("MediaPlayerPlaying", Marshal.PtrToStringAnsi (NativeMethods.libvlc_event_type_name (LIBVLC_EVENT.MediaPlayerPlaying)));
 
-            NativeMethods.libvlc_media_player_stop (player);
+            NativeMethods.libvlc_media_player_stop (vlc.Player);
             NativeMethods.libvlc_event_detach (events, LIBVLC_EVENT.MediaPlayerPlaying, callback, IntPtr.Zero);
             NativeMethods.libvlc_event_detach (events, LIBVLC_EVENT.MediaPlayerEndReached, callback, IntPtr.Zero);
             NativeMethods.libvlc_event_detach (mediaEvents, LIBVLC_EVENT.MediaStateChanged, callback, IntPtr.Zero);
             seen.Clear ();
-            NativeMethods.libvlc_media_player_play (player);
-            Assert.True (MediaFixture.WaitFor (() => NativeMethods.libvlc_media_player_get_state (player) == 6));
+            NativeMethods.libvlc_media_player_play (vlc.Player);
+            Assert.True (MediaFixture.WaitFor (() => vlc.State == Vlc.Ended));
             Assert.Empty (seen);
-            NativeMethods.libvlc_media_player_release (player);
-            NativeMethods.libvlc_media_release (md);
-            NativeMethods.libvlc_release (instance);
             GC.KeepAlive (callback);
         }
 
